@@ -91,7 +91,7 @@ public static class Game
     }
 
     /// <summary>Calls the public method of that name on a script of the scene, as a Button's OnClick.</summary>
-    static void Tap(string name)
+    public static void Tap(string name)
     {
         foreach (MonoBehaviour script in Engine.Scripts)
         {
