@@ -68,11 +68,10 @@ public class GameTests
         }
     }
 
-    /// <summary>Of the animator's bools, only the one named first is true.</summary>
-    static void AssertOnly(Animator animator, string set, params string[] others)
+    /// <summary>Of the animator's bools named, only the one set is true.</summary>
+    static void AssertOnly(Animator animator, string set, params string[] names)
     {
-        Assert.True(animator.GetBool(set));
-        Assert.All(others, name => Assert.False(animator.GetBool(name)));
+        Assert.All(names, name => Assert.Equal(name == set, animator.GetBool(name)));
     }
 
     [Fact]
@@ -154,7 +153,7 @@ public class GameTests
                 Assert.Equal(place == 1, button.interactable);
                 Assert.Equal(place == 1 ? Button.Transition.Animation : Button.Transition.ColorTint, button.transition);
                 Assert.Equal(place == 1, Field<GameObject>(level, order[place] + "Text").activeSelf);
-                AssertOnly(Field<Animator>(level, order[place] + "Btn"), gotos[place], gotos.Where(g => g != gotos[place]).ToArray());
+                AssertOnly(Field<Animator>(level, order[place] + "Btn"), gotos[place], gotos);
             }
         }
 
@@ -215,7 +214,7 @@ public class GameTests
         Game.Play("BlueBtnClick");
         Assert.True(lesson.BlueObjects.activeSelf && lesson.Blue1Object.activeSelf);
         Assert.False(lesson.GreenObjects.activeSelf || lesson.Blue3Object.activeSelf);
-        AssertOnly(lesson.ColorBtnCircleAnim, "BlueColorClick", "RedColorClick", "YellowColorClick", "GreenColorClick");
+        AssertOnly(lesson.ColorBtnCircleAnim, "BlueColorClick", "RedColorClick", "BlueColorClick", "YellowColorClick", "GreenColorClick");
 
         LevelScene.IsColorLevel = true;
         Game.Play("NextTestSceneBtnClick");
@@ -246,7 +245,7 @@ public class GameTests
         for (int balloon = 0; balloon < 3; balloon++)
         {
             Game.Play("Ballon" + (balloon + 1) + "Click");
-            AssertOnly(lesson.RedObject2Anim, balloons[balloon], balloons.Where(b => b != balloons[balloon]).ToArray());
+            AssertOnly(lesson.RedObject2Anim, balloons[balloon], balloons);
         }
     }
 
@@ -364,7 +363,7 @@ public class GameTests
         for (int balloon = 0; balloon < 3; balloon++)
         {
             Game.Play("SmallBallon" + (balloon + 1) + "Click");
-            AssertOnly(lesson.SmallBlueBalloon, balloons[balloon], balloons.Where(b => b != balloons[balloon]).ToArray());
+            AssertOnly(lesson.SmallBlueBalloon, balloons[balloon], balloons);
         }
 
         Game.Play("NextBtnClick");
