@@ -96,11 +96,6 @@ namespace UnityEngine
         {
             (target as GameObject ?? ((Component)target).gameObject).kept = true;
         }
-
-        public override string ToString()
-        {
-            return name;
-        }
     }
 
     public class GameObject : Object
@@ -165,11 +160,6 @@ namespace UnityEngine
         {
             get { return gameObject.name; }
             set { gameObject.name = value; }
-        }
-
-        public T GetComponent<T>() where T : Component
-        {
-            return gameObject.GetComponent<T>();
         }
 
         public override string ToString()
