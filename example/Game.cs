@@ -41,7 +41,7 @@ public static class Game
             Engine.Scenes[name] = () => Build(name);
         }
         Engine.Leaving = PrintScreen;
-        Engine.Objects.Clear();
+        Engine.Drop(o => true);
         Engine.Quit = false;
         Engine.Load(scene);
     }

@@ -38,8 +38,18 @@ namespace UnityEngine
         {
             pendingScene = null;
             Leaving?.Invoke();
-            Objects.RemoveAll(o => !o.kept);
+            Drop(o => !o.kept);
             Scenes[scene]();
+        }
+
+        /// <summary>Drops the objects that match, after calling each of their scripts' OnDestroy.</summary>
+        public static void Drop(Predicate<GameObject> match)
+        {
+            foreach (MonoBehaviour script in Objects.FindAll(match).SelectMany(o => o.components).OfType<MonoBehaviour>())
+            {
+                Call(script, "OnDestroy");
+            }
+            Objects.RemoveAll(match);
         }
 
         /// <summary>Holds the key down for the next frame.</summary>
