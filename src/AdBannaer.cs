@@ -16,6 +16,12 @@ public class AdBannaer : MonoBehaviour
         RequestBanner();
     }
 
+    // The banner goes with the component, so a new scene never stacks another on it.
+    private void OnDestroy()
+    {
+        DestroyBanner();
+    }
+
     // Update is called once per frame
     void Update()
     {

@@ -12,8 +12,8 @@ public sealed class MonoPInvokeCallbackAttribute : System.Attribute
     public MonoPInvokeCallbackAttribute(System.Type type) { }
 }
 /// <summary>
-/// Holds one interstitial and the shared rewarded-video instance. Both load at start and are
-/// reloaded after every show attempt.
+/// Holds one interstitial and the shared rewarded-video instance. Both load at start; each reloads
+/// when its ad closes, and both reload after a show attempt that finds nothing ready.
 /// </summary>
 public class GoogleMobileAdsDemoScript : MonoBehaviour
 {
@@ -43,6 +43,22 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         // already loaded.
         this.RequestInterstitial();
         this.RequestRewardBasedVideo();
+    }
+    public void OnDestroy()
+    {
+        // The rewarded video is shared, so this component's handlers come off it when it goes.
+        RewardBasedVideoAd.Instance.OnAdLoaded -= this.HandleRewardBasedVideoLoaded;
+        RewardBasedVideoAd.Instance.OnAdFailedToLoad -= this.HandleRewardBasedVideoFailedToLoad;
+        RewardBasedVideoAd.Instance.OnAdOpening -= this.HandleRewardBasedVideoOpened;
+        RewardBasedVideoAd.Instance.OnAdStarted -= this.HandleRewardBasedVideoStarted;
+        RewardBasedVideoAd.Instance.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+        RewardBasedVideoAd.Instance.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+        RewardBasedVideoAd.Instance.OnAdLeavingApplication -= this.HandleRewardBasedVideoLeftApplication;
+        // The interstitial is this component's own, so it goes too.
+        if (this.interstitial != null)
+        {
+            this.interstitial.Destroy();
+        }
     }
     public void Update()
     {
@@ -114,16 +130,15 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         }
         else
         {
-            this.interstitial.Show();
             MonoBehaviour.print("Interstitial is not ready yet");
+            // Nothing was shown, so ask for both kinds again; a shown ad reloads when it closes.
+            this.RequestInterstitial();
+            this.RequestRewardBasedVideo();
         }
-        // Reload both kinds after every attempt, whichever one was shown.
-        this.RequestInterstitial();
-        this.RequestRewardBasedVideo();
     }
     private void ShowRewardBasedVideo()
     {
-        // When nothing is loaded the call only logs, and it still triggers the reloads below.
+        // When nothing is loaded the call only logs and asks for both kinds again.
         if (this.rewardBasedVideo.IsLoaded())
         {
             this.rewardBasedVideo.Show();
@@ -131,9 +146,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         else
         {
             MonoBehaviour.print("Reward based video ad is not ready yet");
+            this.RequestInterstitial();
+            this.RequestRewardBasedVideo();
         }
-        this.RequestInterstitial();
-        this.RequestRewardBasedVideo();
     }
     #region Interstitial callback handlers
 
@@ -156,6 +171,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
     public void HandleInterstitialClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleInterstitialClosed event received");
+        this.RequestInterstitial();
     }
 
     public void HandleInterstitialLeftApplication(object sender, EventArgs args)
@@ -192,6 +208,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
     public void HandleRewardBasedVideoClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleRewardBasedVideoClosed event received");
+        this.RequestRewardBasedVideo();
     }
 
     public void HandleRewardBasedVideoRewarded(object sender, Reward args)

@@ -420,7 +420,7 @@ public class GameTests
     }
 
     [Fact]
-    public void BannerLoadsWithTheMenuAndIsDestroyedOnRequest()
+    public void BannerLoadsWithTheMenuAndIsDestroyedOnRequestOrWhenTheMenuGoesAsIsTheInterstitial()
     {
         Game.Open("StartScene");
         Engine.Frame();
@@ -431,20 +431,26 @@ public class GameTests
         Assert.True(banner.IsLoaded());
         Game.Play("DestroyBanner");
         Assert.False(banner.IsLoaded());
+
+        Game.Open("StartScene");
+        Game.Play("");
+        banner = Field<BannerView>(Script<AdBannaer>(), "bannerView");
+        InterstitialAd interstitial = Field<InterstitialAd>(Script<GoogleMobileAdsDemoScript>(), "interstitial");
+        Game.Play("PlayBtnClick");
+        Assert.False(banner.IsLoaded() || interstitial.IsLoaded());
     }
 
     [Fact]
-    public void FullScreenAdShowsTheRewardedVideoAndReloadsOrSaysNothingIsReady()
+    public void FullScreenAdShowsTheRewardedVideoOnceAndReloadsOrSaysNothingIsReady()
     {
-        Game.Open("StartScene");
-        Game.Play("");
-        Said();
+        Open("MainScene");
         Game.Play("ShowFullScreenAd");
         string said = Said();
-        Assert.Contains("HandleRewardBasedVideoRewarded event received for 1 coins", said);
+        Assert.Single(said.Split('\n'), line => line.StartsWith("HandleRewardBasedVideoRewarded event received for 1 coins"));
         Assert.DoesNotContain("HandleInterstitialOpened", said);
-        Assert.Contains("HandleInterstitialLoaded event received", said);
         Assert.Contains("HandleRewardBasedVideoLoaded event received", said);
+        Assert.True(RewardBasedVideoAd.Instance.IsLoaded());
+        Assert.True(Field<InterstitialAd>(Script<GoogleMobileAdsDemoScript>(), "interstitial").IsLoaded());
 
         AdView.FailLoads = true;
         try
