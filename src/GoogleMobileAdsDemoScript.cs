@@ -79,10 +79,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
     private AdRequest CreateAdRequest()
     {
         // All full-screen requests carry the same child-directed tag as the banner.
-        AdRequest request = new AdRequest.Builder()
+        return new AdRequest.Builder()
                  .TagForChildDirectedTreatment(true)
                  .Build();
-        return request;
     }
 
     private void RequestInterstitial()
@@ -213,11 +212,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 
     public void HandleRewardBasedVideoRewarded(object sender, Reward args)
     {
-        string type = args.Type;
-        double amount = args.Amount;
         MonoBehaviour.print(
             "HandleRewardBasedVideoRewarded event received for "
-                        + amount.ToString() + " " + type);
+                        + args.Amount.ToString() + " " + args.Type);
     }
 
     public void HandleRewardBasedVideoLeftApplication(object sender, EventArgs args)
