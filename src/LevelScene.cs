@@ -16,7 +16,7 @@ public class LevelScene : MonoBehaviour
     /// Starts at 0, which no Update branch matches, so the buttons keep their scene-set state until
     /// the first Next.
     /// </summary>
-    int i = 0;
+    int layout = 0;
     public GameObject ColorText;
     public GameObject ShapeText;
     public GameObject SizeText;
@@ -46,7 +46,7 @@ public class LevelScene : MonoBehaviour
         // animator has two targets. The button sent to 2nd is the only interactable one and the
         // only one using Animation. Layout 1 centres Color, layout 2 centres Size, and layout 3
         // centres Shape.
-        if (this.i == 1)
+        if (this.layout == 1)
         {
             this.Color.interactable = true;
             this.Shape.interactable = false;
@@ -68,7 +68,7 @@ public class LevelScene : MonoBehaviour
             SizeBtn.SetBool("Goto3rd", false);
 
         }
-        else if (this.i == 2)
+        else if (this.layout == 2)
         {
             this.Color.interactable = false;
             this.Shape.interactable = false;
@@ -89,7 +89,7 @@ public class LevelScene : MonoBehaviour
             SizeBtn.SetBool("Goto3rd", false);
             SizeBtn.SetBool("Goto1st", false);
         }
-        else if (this.i == 3)
+        else if (this.layout == 3)
         {
             this.Color.interactable = false;
             this.Shape.interactable = true;
@@ -119,13 +119,13 @@ public class LevelScene : MonoBehaviour
             ClickSound.Play();
         }
         // Wraps from 3 back to 1, never to 0.
-        if (this.i == 3)
+        if (this.layout == 3)
         {
-            this.i = 1;
+            this.layout = 1;
         }
         else
         {
-            this.i++;
+            this.layout++;
         }
 
         
