@@ -4,15 +4,15 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Drives the colour learning screen. The four colours are visited in the order Red, Blue, Yellow,
-/// Green, with three pages per colour tracked by i. Per-page cleared flags unlock the colour test
-/// button once all twelve pages have been shown.
+/// Green, with three pages per colour tracked by page. Per-page cleared flags unlock the colour
+/// test button once all twelve pages have been shown.
 /// </summary>
 public class ColorScript : MonoBehaviour
 {
     /// <summary>
     /// Current page within the active colour, always 1, 2 or 3; every colour button resets it to 1.
     /// </summary>
-    int i = 1;
+    int page = 1;
     public GameObject RedColor1Obj;
     public GameObject RedFlowerInsect;
     public Animator ColorBtnCircleAnim, RedFlowerInsectAnim;
@@ -101,13 +101,13 @@ public class ColorScript : MonoBehaviour
     /// </summary>
     public void NextBtnClick()
     {
-        if (i == 3)
+        if (page == 3)
         {
             if (MainScene.IsSoundOn)
             {
                 TapSound.Play();
             }
-            i = 1;
+            page = 1;
             if (IsRedTurn)
             {
                 BlueBtnClick();
@@ -128,7 +128,7 @@ public class ColorScript : MonoBehaviour
         }
         else
         {
-            i++;
+            page++;
         }
     }
     // Update is called once per frame
@@ -138,15 +138,15 @@ public class ColorScript : MonoBehaviour
         // required.
         if (IsRedTurn)
         {
-            if (i == 1)
+            if (page == 1)
             {
                 IsRed1Clear = true;
             }
-            if (i == 2)
+            if (page == 2)
             {
                 IsRed2Clear = true;
             }
-            if (i == 3)
+            if (page == 3)
             {
                 IsRed3Clear = true;
             }
@@ -154,45 +154,45 @@ public class ColorScript : MonoBehaviour
         }
         else if (IsBlueTurn)
         {
-            if (i == 1)
+            if (page == 1)
             {
                 IsBlue1Clear = true;
             }
-            if (i == 2)
+            if (page == 2)
             {
                 IsBlue2Clear = true;
             }
-            if (i == 3)
+            if (page == 3)
             {
                 IsBlue3Clear = true;
             }
         }
         else if (IsYellowTurn)
         {
-            if (i == 1)
+            if (page == 1)
             {
                 IsYellow1Clear = true;
             }
-            if (i == 2)
+            if (page == 2)
             {
                 IsYellow2Clear = true;
             }
-            if (i == 3)
+            if (page == 3)
             {
                 IsYellow3Clear = true;
             }
         }
         else
         {
-            if (i == 1)
+            if (page == 1)
             {
                 IsGreen1Clear = true;
             }
-            if (i == 2)
+            if (page == 2)
             {
                 IsGreen2Clear = true;
             }
-            if (i == 3)
+            if (page == 3)
             {
                 IsGreen3Clear = true;
             }
@@ -226,9 +226,9 @@ public class ColorScript : MonoBehaviour
         {
             ColorNameImage.sprite = GreenColorText;
         }
-        // Page objects of all four colours switch together by i. Which colour is visible comes
+        // Page objects of all four colours switch together by page. Which colour is visible comes
         // from the group objects toggled in the colour click handlers.
-        if (i == 1)
+        if (page == 1)
         {
 
             Red1Object.gameObject.SetActive(true);
@@ -247,7 +247,7 @@ public class ColorScript : MonoBehaviour
             Yellow3Object.gameObject.SetActive(false);
 
         }
-        else if (i == 2)
+        else if (page == 2)
         {
 
             Red1Object.gameObject.SetActive(false);
@@ -293,7 +293,7 @@ public class ColorScript : MonoBehaviour
     /// </summary>
     public void RedBtnClick()
     {
-        i = 1;
+        page = 1;
         IsRedTurn = true;
         IsYellowTurn = false;
         IsBlueTurn = false;
@@ -319,7 +319,7 @@ public class ColorScript : MonoBehaviour
         {
             YellowIdomsSound.Play();
         }
-        i = 1;
+        page = 1;
         IsRedTurn = false;
         IsYellowTurn = true;
         IsBlueTurn = false;
@@ -339,7 +339,7 @@ public class ColorScript : MonoBehaviour
         {
             BlueIdomsSound.Play();
         }
-        i = 1;
+        page = 1;
         IsRedTurn = false;
         IsYellowTurn = false;
         IsBlueTurn = true;
@@ -356,7 +356,7 @@ public class ColorScript : MonoBehaviour
     }
     public void GreenBtnClick()
     {
-        i = 1;
+        page = 1;
         if (MainScene.IsSoundOn)
         {
             GreenIdomsSound.Play();
