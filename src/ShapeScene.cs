@@ -20,7 +20,7 @@ public class ShapeScene : MonoBehaviour
     /// Index, from 1 to 3, of the example shown for the current shape. Every shape switch resets it
     /// to 1.
     /// </summary>
-    private int i = 1;
+    private int example = 1;
 
     /// <summary>
     /// Exactly one of these is set by the shape button handlers. Update and NextBtnClick treat
@@ -100,9 +100,9 @@ public class ShapeScene : MonoBehaviour
 
         // Only the fourth press on a shape wraps. For example, at triangle example 3 a press goes
         // to star example 1.
-        if (i==3)
+        if (example==3)
         {
-            i = 1;
+            example = 1;
             // Fixed order: triangle, star, circle, square, then triangle again. Starting from
             // triangle 1, eleven presses show all twelve examples.
             if (IsTriangleTurn)
@@ -125,7 +125,7 @@ public class ShapeScene : MonoBehaviour
         }
         else
         {
-            i = i + 1;
+            example = example + 1;
         }
     }
 
@@ -136,60 +136,60 @@ public class ShapeScene : MonoBehaviour
         // setting the flag again has no further effect.
         if (IsTriangleTurn)
         {
-            if (i == 1)
+            if (example == 1)
             {
                 IsTriangle1Clear = true;
             }
-            if (i == 2)
+            if (example == 2)
             {
                 IsTriangle2Clear = true;
             }
-            if (i == 3)
+            if (example == 3)
             {
                 IsTriangle3Clear = true;
             }
         }
         else if(IsStarTurn)
         {
-            if (i == 1)
+            if (example == 1)
             {
                 IsStar1Clear = true;
             }
-            if (i == 2)
+            if (example == 2)
             {
                 IsStar2Clear = true;
             }
-            if (i == 3)
+            if (example == 3)
             {
                 IsStar3Clear = true;
             }
         }
         else if (IsCircleTurn)
         {
-            if (i == 1)
+            if (example == 1)
             {
                 IsCircle1Clear = true;
             }
-            if (i == 2)
+            if (example == 2)
             {
                 IsCircle2Clear = true;
             }
-            if (i == 3)
+            if (example == 3)
             {
                 IsCircle3Clear = true;
             }
         }
         else
         {
-            if (i == 1)
+            if (example == 1)
             {
                 IsSquare1Clear = true;
             }
-            if (i == 2)
+            if (example == 2)
             {
                 IsSquare2Clear = true;
             }
-            if (i == 3)
+            if (example == 3)
             {
                 IsSquare3Clear = true;
             }
@@ -248,9 +248,9 @@ public class ShapeScene : MonoBehaviour
             ShapeNameImage.sprite = SquareShapeText;
         }
 
-        // Example i of every shape is switched on. Only the current shape's parent group is
+        // This example of every shape is switched on. Only the current shape's parent group is
         // active, so only that shape's example shows. Values other than 1 or 2 show example 3.
-        if (i == 1)
+        if (example == 1)
         {
             TriangleObject1.gameObject.SetActive(true);
             StarObject1.gameObject.SetActive(true);
@@ -265,7 +265,7 @@ public class ShapeScene : MonoBehaviour
             SquareObject3.gameObject.SetActive(false);
             CircleObject3.gameObject.SetActive(false);
         }
-        else if (i == 2)
+        else if (example == 2)
         {
             TriangleObject1.gameObject.SetActive(false);
             StarObject1.gameObject.SetActive(false);
@@ -307,7 +307,7 @@ public class ShapeScene : MonoBehaviour
         {
             TriangleSound.Play();
         }
-        i = 1;
+        example = 1;
 
         IsTriangleTurn = true;
         IsStarTurn = false;
@@ -333,7 +333,7 @@ public class ShapeScene : MonoBehaviour
         {
             StarSound.Play();
         }
-        i = 1;
+        example = 1;
 
         IsTriangleTurn = false;
         IsStarTurn = true;
@@ -356,7 +356,7 @@ public class ShapeScene : MonoBehaviour
         {
             SquareSound.Play();
         }
-        i = 1;
+        example = 1;
 
         IsTriangleTurn = false;
         IsStarTurn = false;
@@ -379,7 +379,7 @@ public class ShapeScene : MonoBehaviour
         {
             CircleSound.Play();
         }
-        i = 1;
+        example = 1;
 
         IsTriangleTurn = false;
         IsStarTurn = false;
