@@ -16,10 +16,10 @@ public class SizeScene : MonoBehaviour
 
     /// <summary>
     /// This is static, so its value outlives the scene. The initializer runs once and nothing in
-    /// this class sets i back to 1, so reloading the scene shows the pair i was left on. After the
-    /// last Next it stays at 6.
+    /// this class sets it back to 1, so reloading the scene shows the pair it was left on. After
+    /// the last Next it stays at 6.
     /// </summary>
-    public static int i = 1;
+    public static int Pair = 1;
 
     public Animator SmallBallAnim;
     public Animator LargeBallAnim;
@@ -70,7 +70,7 @@ public class SizeScene : MonoBehaviour
     {
         // The order is 1 ball, 2 green star, 3 blue balloon, 4 red flower, 5 pizza, 6 banana.
         // Visibility is reasserted every frame, so exactly one pair shows.
-        if(i == 1)
+        if(Pair == 1)
         {
             BallObject.gameObject.SetActive(true);
             GreenStarObject.gameObject.SetActive(false);
@@ -79,7 +79,7 @@ public class SizeScene : MonoBehaviour
             PizzaObject.gameObject.SetActive(false);
             BananaObject.gameObject.SetActive(false);
         }
-        else if (i == 2)
+        else if (Pair == 2)
         {
             BallObject.gameObject.SetActive(false);
             GreenStarObject.gameObject.SetActive(true);
@@ -88,7 +88,7 @@ public class SizeScene : MonoBehaviour
             PizzaObject.gameObject.SetActive(false);
             BananaObject.gameObject.SetActive(false);
         }
-        else if (i == 3)
+        else if (Pair == 3)
         {
             BallObject.gameObject.SetActive(false);
             GreenStarObject.gameObject.SetActive(false);
@@ -97,7 +97,7 @@ public class SizeScene : MonoBehaviour
             PizzaObject.gameObject.SetActive(false);
             BananaObject.gameObject.SetActive(false);
         }
-        else if (i == 4)
+        else if (Pair == 4)
         {
             BallObject.gameObject.SetActive(false);
             GreenStarObject.gameObject.SetActive(false);
@@ -106,7 +106,7 @@ public class SizeScene : MonoBehaviour
             PizzaObject.gameObject.SetActive(false);
             BananaObject.gameObject.SetActive(false);
         }
-        else if (i == 5)
+        else if (Pair == 5)
         {
             BallObject.gameObject.SetActive(false);
             GreenStarObject.gameObject.SetActive(false);
@@ -117,7 +117,7 @@ public class SizeScene : MonoBehaviour
         }
         else
         {
-            // This branch covers 6 and any other value of i.
+            // This branch covers 6 and any other value of Pair.
             BallObject.gameObject.SetActive(false);
             GreenStarObject.gameObject.SetActive(false);
             BlueBalloonObject.gameObject.SetActive(false);
@@ -131,14 +131,14 @@ public class SizeScene : MonoBehaviour
         if (MainScene.IsSoundOn == true)
             TapSound.Play();
 
-        // At 6 the scene changes and i is not incremented.
-        if (i == 6)
+        // At 6 the scene changes and Pair is not incremented.
+        if (Pair == 6)
         {
             SceneManager.LoadScene("SizeTestScene");
             return;
         }
 
-        i++;
+        Pair++;
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ public class GameTests
         MainScene.IsSoundOn = true;
         LevelScene.IsColorLevel = LevelScene.IsShapeLevel = LevelScene.IsSizeLevel = false;
         ColorTest.IsWin = ShapeTest.IsWin = TestScene.IsWin = false;
-        SizeScene.i = 1;
+        SizeScene.Pair = 1;
         foreach (FieldInfo seen in typeof(ShapeScene).GetFields(BindingFlags.Public | BindingFlags.Static))
         {
             seen.SetValue(null, false);
@@ -478,6 +478,6 @@ public class GameTests
         Open("SizeScene");
         Game.Play("NoSuchButton");
         Assert.Contains("unknown: NoSuchButton", Said());
-        Assert.Equal(1, SizeScene.i);
+        Assert.Equal(1, SizeScene.Pair);
     }
 }
