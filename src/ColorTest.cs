@@ -3,8 +3,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// One round of six colour questions. i is the question number, 1 to 6, and picks which label and
-/// object pair Update shows. j stays 1 until the current question's spoken prompt has played.
+/// One round of six colour questions. The question number, 1 to 6, picks which label and object
+/// pair Update shows. prompt stays 1 until the current question's spoken prompt has played.
 /// </summary>
 public class ColorTest : MonoBehaviour
 {
@@ -26,8 +26,8 @@ public class ColorTest : MonoBehaviour
     public GameObject Object6Green;
     public GameObject BackStar;
     public GameObject QuestionMark;
-    int i = 1;
-    int j = 1;
+    int question = 1;
+    int prompt = 1;
     /// <summary>
     /// While true, Update stops re-enabling the current pair.
     /// </summary>
@@ -50,20 +50,20 @@ public class ColorTest : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        j = 1;
+        prompt = 1;
         BackStar.gameObject.SetActive(false);
     }
 
     /// <summary>
-    /// Clears the tap animations and feedback first, then advances i. On question 6 it leaves for
-    /// MainScene, so i never reaches 7.
+    /// Clears the tap animations and feedback first, then advances the question. On question 6 it
+    /// leaves for MainScene, so question never reaches 7.
     /// </summary>
     public void NextBtnClick()
     {
         if (MainScene.IsSoundOn)
         {
-            // j only ever goes up when sound is on, so with sound off it is still 1 here.
-            j = 1;
+            // prompt only ever goes up when sound is on, so with sound off it is still 1 here.
+            prompt = 1;
             TapSound.Play();
         }
         // Resets every object's tap animation so none starts the next question in its clicked
@@ -86,13 +86,13 @@ public class ColorTest : MonoBehaviour
         // Update only enables the next question's pair while this is false. It is static and
         // outlives scene loads, so it must be cleared here before the next frame.
         IsWin = false;
-        if (this.i == 6)
+        if (this.question == 6)
         {
             SceneManager.LoadScene("MainScene");
         }
         else
         {
-            this.i++;
+            this.question++;
         }
     }
 
@@ -119,17 +119,17 @@ public class ColorTest : MonoBehaviour
         // Runs every frame. Each branch shows one colour label, plays that colour's prompt once
         // per question, and hides every other pair. It shows its own pair only until the correct
         // object is picked. The questions ask red, yellow, red, blue, red, green.
-        if (this.i == 1)
+        if (this.question == 1)
         {
             RedText.gameObject.SetActive(true);
             BlueText.gameObject.SetActive(false);
             YellowText.gameObject.SetActive(false);
             GreenText.gameObject.SetActive(false);
-            // j moves to 2 so the prompt starts on one frame only. NextBtnClick sets it back to 1
-            // for the next question.
-            if (MainScene.IsSoundOn && j == 1)
+            // prompt moves to 2 so the sound starts on one frame only. NextBtnClick sets it back
+            // to 1 for the next question.
+            if (MainScene.IsSoundOn && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsRedSound.Play();
             }
             // After a correct pick the handler hides the wrong object, and skipping this block
@@ -150,15 +150,15 @@ public class ColorTest : MonoBehaviour
              Object6Blue.gameObject.SetActive(false);
              Object6Green.gameObject.SetActive(false);
         }
-        else if (this.i == 2)
+        else if (this.question == 2)
         {
             RedText.gameObject.SetActive(false);
             BlueText.gameObject.SetActive(false);
             YellowText.gameObject.SetActive(true);
             GreenText.gameObject.SetActive(false);
-            if (MainScene.IsSoundOn && j == 1)
+            if (MainScene.IsSoundOn && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsYellowSound.Play();
             }
             Object1Red.gameObject.SetActive(false);
@@ -177,15 +177,15 @@ public class ColorTest : MonoBehaviour
             Object6Blue.gameObject.SetActive(false);
             Object6Green.gameObject.SetActive(false);
         }
-        else if (this.i == 3)
+        else if (this.question == 3)
         {
             RedText.gameObject.SetActive(true);
             BlueText.gameObject.SetActive(false);
             YellowText.gameObject.SetActive(false);
             GreenText.gameObject.SetActive(false);
-            if (MainScene.IsSoundOn && j == 1)
+            if (MainScene.IsSoundOn && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsRedSound.Play();
             }
             Object1Red.gameObject.SetActive(false);
@@ -204,15 +204,15 @@ public class ColorTest : MonoBehaviour
              Object6Blue.gameObject.SetActive(false);
              Object6Green.gameObject.SetActive(false);
         }
-        else if (this.i == 4)
+        else if (this.question == 4)
         {
             RedText.gameObject.SetActive(false);
             BlueText.gameObject.SetActive(true);
             YellowText.gameObject.SetActive(false);
             GreenText.gameObject.SetActive(false);
-            if (MainScene.IsSoundOn && j == 1)
+            if (MainScene.IsSoundOn && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsBlueSound.Play();
             }
             Object1Red.gameObject.SetActive(false);
@@ -231,15 +231,15 @@ public class ColorTest : MonoBehaviour
              Object6Blue.gameObject.SetActive(false);
              Object6Green.gameObject.SetActive(false);
         }
-        else if (this.i == 5)
+        else if (this.question == 5)
         {
             RedText.gameObject.SetActive(true);
             BlueText.gameObject.SetActive(false);
             YellowText.gameObject.SetActive(false);
             GreenText.gameObject.SetActive(false);
-            if (MainScene.IsSoundOn && j == 1)
+            if (MainScene.IsSoundOn && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsRedSound.Play();
             }
             Object1Red.gameObject.SetActive(false);
@@ -260,14 +260,14 @@ public class ColorTest : MonoBehaviour
         }
         else
         {
-            // This branch covers question 6 and any i above 5.
+            // This branch covers question 6 and any question above 5.
             RedText.gameObject.SetActive(false);
             BlueText.gameObject.SetActive(false);
             YellowText.gameObject.SetActive(false);
             GreenText.gameObject.SetActive(true);
-            if (MainScene.IsSoundOn && j == 1)
+            if (MainScene.IsSoundOn && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsGreenSound.Play();
             }
             Object1Red.gameObject.SetActive(false);

@@ -3,8 +3,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// Six-question shape quiz. Each question shows one pair of objects and names the shape to pick. i
-/// selects the question, and Update redraws it every frame.
+/// Six-question shape quiz. Each question shows one pair of objects and names the shape to pick.
+/// The question field selects the question, and Update redraws it every frame.
 /// </summary>
 public class ShapeTest : MonoBehaviour
 {
@@ -35,11 +35,11 @@ public class ShapeTest : MonoBehaviour
     public GameObject QuestionMark;
 
     /// <summary>
-    /// i is the question number, 1 to 6. The spoken prompt plays only while j is 1, then j becomes
-    /// 2 so it does not repeat every frame. These are instance fields, so both start at 1 whenever
-    /// the scene loads.
+    /// question is the question number, 1 to 6. The spoken prompt plays only while prompt is 1,
+    /// then prompt becomes 2 so it does not repeat every frame. These are instance fields, so both
+    /// start at 1 whenever the scene loads.
     /// </summary>
-    int i = 1, j = 1;
+    int question = 1, prompt = 1;
 
     /// <summary>
     /// Set by a correct pick and cleared only in NextBtnClick. While it is true, Update stops
@@ -66,7 +66,7 @@ public class ShapeTest : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        j = 1;
+        prompt = 1;
         // BackStar appears only after a correct pick.
         BackStar.gameObject.SetActive(false);
     }
@@ -79,9 +79,9 @@ public class ShapeTest : MonoBehaviour
     {
         if (MainScene.IsSoundOn == true)
         {
-            // j is reset only when sound is on. With sound off, Update never advances j either, so
-            // it stays at 1.
-            j = 1;
+            // prompt is reset only when sound is on. With sound off, Update never advances prompt
+            // either, so it stays at 1.
+            prompt = 1;
             TapSound.Play();
         }
 
@@ -111,15 +111,15 @@ public class ShapeTest : MonoBehaviour
         // deactivated, is never enabled.
         IsWin = false;
 
-        // At question 6 the scene changes and i is not advanced. The reloaded scene starts again
-        // at 1.
-        if (i == 6)
+        // At question 6 the scene changes and the question is not advanced. The reloaded scene
+        // starts again at 1.
+        if (question == 6)
         {
             SceneManager.LoadScene("MainScene");
             return;
         }
 
-        i++;
+        question++;
     }
 
     /// <summary>
@@ -142,16 +142,16 @@ public class ShapeTest : MonoBehaviour
         // Each branch shows the label for its target shape, plays that prompt once, enables the
         // current pair while it is unanswered, and hides every other pair. The targets are 1
         // triangle, 2 star, 3 triangle, 4 circle, 5 square and 6 circle.
-        if (i == 1)
+        if (question == 1)
         {
             CircleText.gameObject.SetActive(false);
             SquareText.gameObject.SetActive(false);
             TriangleText.gameObject.SetActive(true);
             StarText.gameObject.SetActive(false);
 
-            if (MainScene.IsSoundOn == true && j == 1)
+            if (MainScene.IsSoundOn == true && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsTriangleSound.Play();
             }
 
@@ -178,16 +178,16 @@ public class ShapeTest : MonoBehaviour
             Object6Star.gameObject.SetActive(false);
             Object6Circle.gameObject.SetActive(false);
         }
-        else if (i == 2)
+        else if (question == 2)
         {
             CircleText.gameObject.SetActive(false);
             SquareText.gameObject.SetActive(false);
             TriangleText.gameObject.SetActive(false);
             StarText.gameObject.SetActive(true);
 
-            if (MainScene.IsSoundOn == true && j == 1)
+            if (MainScene.IsSoundOn == true && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsStarSound.Play();
             }
 
@@ -212,16 +212,16 @@ public class ShapeTest : MonoBehaviour
             Object6Star.gameObject.SetActive(false);
             Object6Circle.gameObject.SetActive(false);
         }
-        else if (i == 3)
+        else if (question == 3)
         {
             CircleText.gameObject.SetActive(false);
             SquareText.gameObject.SetActive(false);
             TriangleText.gameObject.SetActive(true);
             StarText.gameObject.SetActive(false);
 
-            if (MainScene.IsSoundOn == true && j == 1)
+            if (MainScene.IsSoundOn == true && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsTriangleSound.Play();
             }
 
@@ -246,16 +246,16 @@ public class ShapeTest : MonoBehaviour
             Object6Star.gameObject.SetActive(false);
             Object6Circle.gameObject.SetActive(false);
         }
-        else if (i == 4)
+        else if (question == 4)
         {
             CircleText.gameObject.SetActive(true);
             SquareText.gameObject.SetActive(false);
             TriangleText.gameObject.SetActive(false);
             StarText.gameObject.SetActive(false);
 
-            if (MainScene.IsSoundOn == true && j == 1)
+            if (MainScene.IsSoundOn == true && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsCircleSound.Play();
             }
 
@@ -280,16 +280,16 @@ public class ShapeTest : MonoBehaviour
             Object6Star.gameObject.SetActive(false);
             Object6Circle.gameObject.SetActive(false);
         }
-        else if (i == 5)
+        else if (question == 5)
         {
             CircleText.gameObject.SetActive(false);
             SquareText.gameObject.SetActive(true);
             TriangleText.gameObject.SetActive(false);
             StarText.gameObject.SetActive(false);
 
-            if (MainScene.IsSoundOn == true && j == 1)
+            if (MainScene.IsSoundOn == true && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsSquareSound.Play();
             }
 
@@ -316,15 +316,15 @@ public class ShapeTest : MonoBehaviour
         }
         else
         {
-            // This branch is question 6. It also catches any i outside 1 to 5.
+            // This branch is question 6. It also catches any question outside 1 to 5.
             CircleText.gameObject.SetActive(true);
             SquareText.gameObject.SetActive(false);
             TriangleText.gameObject.SetActive(false);
             StarText.gameObject.SetActive(false);
 
-            if (MainScene.IsSoundOn == true && j == 1)
+            if (MainScene.IsSoundOn == true && prompt == 1)
             {
-                j++;
+                prompt++;
                 WhichOneIsCircleSound.Play();
             }
 

@@ -3,15 +3,15 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// Runs one six-question round. i is the current question (1 to 6) and picks which pair Update
-/// shows; j stays 1 until that question's spoken prompt has played.
+/// Runs one six-question round. The current question (1 to 6) picks which pair Update shows;
+/// prompt stays 1 until that question's spoken prompt has played.
 /// </summary>
 public class TestScene : MonoBehaviour
 {
 	public GameObject LargeText;
 	public GameObject SmallText;
-	private int i = 1;
-	private int j = 1;
+	private int question = 1;
+	private int prompt = 1;
 	public GameObject SmallBallObject;
 	public GameObject LargeBallObject;
 	public GameObject SmallGreenStarObject;
@@ -45,7 +45,7 @@ public class TestScene : MonoBehaviour
 	// Start is called before the first frame update
 	void Start()
 	{
-		j = 1;
+		prompt = 1;
 		BackStar.gameObject.SetActive(false);
 	}
 
@@ -58,7 +58,7 @@ public class TestScene : MonoBehaviour
 		if (MainScene.IsSoundOn == true)
 		{
 			// Back to 1 so Update plays the next question's prompt once.
-			j = 1;
+			prompt = 1;
 			TapSound.Play();
 		}
 		// Clear every pick animation so no item starts the next question still animating.
@@ -79,13 +79,13 @@ public class TestScene : MonoBehaviour
 		CharacterImage.sprite = HappyFace;
 		// Clearing the win lets Update show both items of the next pair.
 		IsWin = false;
-		if (i == 6)
+		if (question == 6)
 		{
 			SceneManager.LoadScene("MainScene"); 
 		}
 		else
 		{
-			i++;
+			question++;
 		}
 	}
 
@@ -108,14 +108,14 @@ public class TestScene : MonoBehaviour
 		// Runs every frame and re-applies the visibility of every pair, so only the current
 		// question's pair can be visible. Questions 1 ball, 3 balloon and 4 flower ask for the
 		// larger item; 2 green star, 5 pizza and 6 banana ask for the smaller.
-		if (i == 1)
+		if (question == 1)
 		{
 			LargeText.gameObject.SetActive(true);
 			SmallText.gameObject.SetActive(false);
 			// Increment right after starting the prompt so it plays once, not every frame.
-			if(MainScene.IsSoundOn == true && j == 1)
+			if(MainScene.IsSoundOn == true && prompt == 1)
 			{
-				j++;
+				prompt++;
 				WhichOneIsLargeSound.Play();
 			}
 			// Skipped after a correct pick so the wrong item the click handler hid stays hidden.
@@ -135,13 +135,13 @@ public class TestScene : MonoBehaviour
 			SmallBananaObject.gameObject.SetActive(false);
 			LargeBananaObject.gameObject.SetActive(false);
 		}
-		else if (i == 2)
+		else if (question == 2)
 		{
 			LargeText.gameObject.SetActive(false);
 			SmallText.gameObject.SetActive(true);
-			if (MainScene.IsSoundOn == true && j == 1)
+			if (MainScene.IsSoundOn == true && prompt == 1)
 			{
-				j++;
+				prompt++;
 				WhichOneIsSmallSound.Play();
 			}
 			SmallBallObject.gameObject.SetActive(false);
@@ -161,13 +161,13 @@ public class TestScene : MonoBehaviour
 			LargeBananaObject.gameObject.SetActive(false);
 		}
 
-		else if(i == 3)
+		else if(question == 3)
 		{
 			LargeText.gameObject.SetActive(true);
 			SmallText.gameObject.SetActive(false);
-			if (MainScene.IsSoundOn == true && j == 1)
+			if (MainScene.IsSoundOn == true && prompt == 1)
 			{
-				j++;
+				prompt++;
 				WhichOneIsLargeSound.Play();
 			}
 			SmallBallObject.gameObject.SetActive(false);
@@ -187,14 +187,14 @@ public class TestScene : MonoBehaviour
 			LargeBananaObject.gameObject.SetActive(false);
 
 		}
-		else if(i == 4)
+		else if(question == 4)
 		{
 			LargeText.gameObject.SetActive(true);
 			SmallText.gameObject.SetActive(false);
 
-			if (MainScene.IsSoundOn == true && j == 1)
+			if (MainScene.IsSoundOn == true && prompt == 1)
 			{
-				j++;
+				prompt++;
 				WhichOneIsLargeSound.Play();
 			}
 			SmallBallObject.gameObject.SetActive(false);
@@ -214,13 +214,13 @@ public class TestScene : MonoBehaviour
 			SmallBananaObject.gameObject.SetActive(false);
 			LargeBananaObject.gameObject.SetActive(false);
 		}
-		else if (i == 5)
+		else if (question == 5)
 		{
 			LargeText.gameObject.SetActive(false);
 			SmallText.gameObject.SetActive(true);
-			if (MainScene.IsSoundOn == true && j == 1)
+			if (MainScene.IsSoundOn == true && prompt == 1)
 			{
-				j++;
+				prompt++;
 				WhichOneIsSmallSound.Play();
 			}
 			SmallBallObject.gameObject.SetActive(false);
@@ -241,12 +241,12 @@ public class TestScene : MonoBehaviour
 		}
 		else
 		{
-			// Question 6, and any other value of i, shows the banana pair.
+			// Question 6, and any other value of question, shows the banana pair.
 			LargeText.gameObject.SetActive(false);
 			SmallText.gameObject.SetActive(true);
-			if (MainScene.IsSoundOn == true && j == 1)
+			if (MainScene.IsSoundOn == true && prompt == 1)
 			{
-				j++;
+				prompt++;
 				WhichOneIsSmallSound.Play();
 			}
 			SmallBallObject.gameObject.SetActive(false);
